@@ -22,7 +22,8 @@ public class AdManager : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        RequestBanner();
+        RequestInterstitial();
     }
 
 
