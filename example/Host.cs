@@ -24,13 +24,14 @@ public static class Host
         string name;
         while ((name = Console.ReadLine()) != null)
         {
-            var script = scripts.FirstOrDefault(s => s.GetType().GetMethod(name, button, Type.EmptyTypes) != null);
-            if (script == null)
+            var click = scripts.Select(s => (script: s, method: s.GetType().GetMethod(name, button, Type.EmptyTypes)))
+                .FirstOrDefault(c => c.method != null);
+            if (click.method == null)
             {
                 Console.WriteLine($"No button {name}");
                 continue;
             }
-            script.GetType().GetMethod(name, button, Type.EmptyTypes).Invoke(script, null);
+            click.method.Invoke(click.script, null);
             Console.WriteLine("On screen: " + string.Join(" ", panels.Where(p => p.activeSelf).Select(p => p.name)));
         }
     }
