@@ -17,6 +17,8 @@ public class AdManager : MonoBehaviour
     private string kw2 = "action";
     private string kw3 = "adventure";
 
+    private float retrySeconds = 30f;
+
 
 
     // Start is called before the first frame update
@@ -66,6 +68,7 @@ public class AdManager : MonoBehaviour
             bannerView.Hide();
             bannerView.OnAdFailedToLoad -= HandleOnBannerAdFailedToLoad;
             bannerView.Destroy();
+            bannerView = null;
         }
     }
 
@@ -74,7 +77,7 @@ public class AdManager : MonoBehaviour
     public void HandleOnBannerAdFailedToLoad(object sender, AdFailedToLoadEventArgs args)
     {
         print("Banner Failed to load: " + args.Message);
-        RequestBanner();
+        Invoke(nameof(RequestBanner), retrySeconds);
     }
 
 
@@ -83,7 +86,7 @@ public class AdManager : MonoBehaviour
     public void HandleOnInterstitialAdFailedToLoad(object sender, AdFailedToLoadEventArgs args)
     {
         print("Interstitial Failed to load: " + args.Message);
-        RequestInterstitial();
+        Invoke(nameof(RequestInterstitial), retrySeconds);
     }
 
 

@@ -51,14 +51,14 @@ public class Tests
     }
 
     [Fact]
-    public void FailedAdsAreRequestedAgain()
+    public void FailedAdsAreRequestedAgainLater()
     {
         var ads = new AdManager();
         var failure = new AdFailedToLoadEventArgs { Message = "no fill" };
-        var output = Run(() => ads.HandleOnBannerAdFailedToLoad(null, failure));
-        Assert.Contains("Banner Failed to load: no fill\nBanner YOUR_ADMOB_BANNER_ANDROID_ID loaded", output);
-        output = Run(() => ads.HandleOnInterstitialAdFailedToLoad(null, failure));
-        Assert.Contains("Interstitial Failed to load: no fill\n" + InterstitialLoaded, output);
+        Assert.Equal("Banner Failed to load: no fill\n", Run(() => ads.HandleOnBannerAdFailedToLoad(null, failure)));
+        Assert.True(ads.IsInvoking(nameof(ads.RequestBanner)));
+        Assert.Equal("Interstitial Failed to load: no fill\n", Run(() => ads.HandleOnInterstitialAdFailedToLoad(null, failure)));
+        Assert.True(ads.IsInvoking(nameof(ads.RequestInterstitial)));
     }
 
     [Fact]
